@@ -16,7 +16,7 @@ namespace Tests
             Console.SetOut(output);
             try
             {
-                log(new LoggerConfiguration().WriteTo.IikoSink(formatProvider).CreateLogger());
+                log(new LoggerConfiguration().MinimumLevel.Verbose().WriteTo.IikoSink(formatProvider).CreateLogger());
             }
             finally
             {
@@ -34,12 +34,16 @@ namespace Tests
                 logger.Error("no exception");
                 logger.Information("info");
                 logger.Warning("warning");
-                logger.Fatal(new Exception("dropped"), "fatal");
+                logger.Debug("debug");
+                logger.Fatal(new Exception("kept"), "fatal");
+                logger.Warning(new Exception("slow"), "late");
             });
 
-            Assert.Equal(5, lines.Length);
+            Assert.Equal(7, lines.Length);
             Assert.StartsWith("Error: failed System.Exception: boom", lines[0]);
-            Assert.Equal(new[] { "Error: no exception", "Info: info", "Warn: warning", "Warn: fatal" }, lines[1..]);
+            Assert.Equal(new[] { "Error: no exception", "Info: info", "Warn: warning", "Debug: debug" }, lines[1..5]);
+            Assert.StartsWith("Error: fatal System.Exception: kept", lines[5]);
+            Assert.StartsWith("Warn: late System.Exception: slow", lines[6]);
         }
 
         [Fact]

@@ -19,19 +19,26 @@ namespace Plugin.Extension.LogEventSinks
             // Rendering happens before the level check, so every event is formatted with the
             // stored provider whatever its level.
             var renderedMessage = logEvent.RenderMessage(_formatProvider);
-            // Only Error events pass their exception on; Warning, Debug, Verbose and Fatal events
-            // all go to Warn, and any exception on them is dropped.
-            if (logEvent.Level == LogEventLevel.Error && logEvent.Exception != null)
+            // Fatal goes to Error, Debug and Verbose to Debug, each exception with its message.
+            if (logEvent.Level >= LogEventLevel.Error && logEvent.Exception != null)
             {
                 PluginContext.Log.Error(renderedMessage, logEvent.Exception);
             }
-            else if (logEvent.Level == LogEventLevel.Error)
+            else if (logEvent.Level >= LogEventLevel.Error)
             {
                 PluginContext.Log.Error(renderedMessage);
             }
             else if (logEvent.Level == LogEventLevel.Information)
             {
                 PluginContext.Log.Info(renderedMessage);
+            }
+            else if (logEvent.Level < LogEventLevel.Information)
+            {
+                PluginContext.Log.Debug(renderedMessage);
+            }
+            else if (logEvent.Exception != null)
+            {
+                PluginContext.Log.Warn(renderedMessage, logEvent.Exception);
             }
             else
             {

@@ -11,6 +11,11 @@ namespace Resto.Front.Api
 
     public class ConsoleLog
     {
+        public void Debug(string message)
+        {
+            Write("Debug", message, null);
+        }
+
         public void Error(string message)
         {
             Write("Error", message, null);
@@ -29,6 +34,11 @@ namespace Resto.Front.Api
         public void Warn(string message)
         {
             Write("Warn", message, null);
+        }
+
+        public void Warn(string message, Exception exception)
+        {
+            Write("Warn", message, exception);
         }
 
         private static void Write(string level, string message, Exception exception)
