@@ -19,7 +19,7 @@ namespace Plugin.Extension.LogEventSinks
             // Rendering happens before the level check, so every event is formatted with the
             // stored provider whatever its level.
             var renderedMessage = logEvent.RenderMessage(_formatProvider);
-            // Fatal goes to Error, Debug and Verbose to Debug, each exception with its message.
+            // Fatal goes to Error, Debug and Verbose to Debug; Error and Warn keep the exception.
             if (logEvent.Level >= LogEventLevel.Error && logEvent.Exception != null)
             {
                 PluginContext.Log.Error(renderedMessage, logEvent.Exception);
