@@ -3,11 +3,10 @@ using JetBrains.Annotations;
 using Plugin.Extension.LogEventSinks;
 using Serilog;
 using Serilog.Configuration;
-using Serilog.Events;
 
 namespace Plugin.Extension
 {
-    public static  class LoggerSinkConfigurationExtensions
+    public static class LoggerSinkConfigurationExtensions
     {
         /// <summary>
         /// Registers an IikoSink so Serilog events reach the host log; the format provider,
